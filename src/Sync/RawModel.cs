@@ -590,4 +590,474 @@ namespace Amethyst.Sync
 			this.herdId = herdId;
 		}
 	}
+
+	[GeneratedCode("NetCFSvcUtil", "3.5.0.0")]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[Serializable]
+	[XmlType(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+	public class RawEvaluation
+	{
+		private int? animalIdField;
+
+		private bool animalIdFieldSpecified;
+
+		private DateTime? dateField;
+
+		private bool dateFieldSpecified;
+
+		private int? idField;
+
+		private bool idFieldSpecified;
+
+		public RawEvaluation()
+		{
+		}
+
+		public RawEvaluation(Evaluation evaluation)
+		{
+			AnimalId = evaluation.Animal.Id;
+			Date = evaluation.Date;
+			Id = evaluation.Id;
+			AnimalIdSpecified = true;
+			DateSpecified = true;
+			IdSpecified = true;
+		}
+
+		[XmlElement(IsNullable = true, Order = 0)]
+		public int? AnimalId
+		{
+			get
+			{
+				return animalIdField;
+			}
+			set
+			{
+				animalIdField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool AnimalIdSpecified
+		{
+			get
+			{
+				return animalIdFieldSpecified;
+			}
+			set
+			{
+				animalIdFieldSpecified = value;
+			}
+		}
+
+		[XmlElement(IsNullable = true, Order = 1)]
+		public DateTime? Date
+		{
+			get
+			{
+				return dateField;
+			}
+			set
+			{
+				dateField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool DateSpecified
+		{
+			get
+			{
+				return dateFieldSpecified;
+			}
+			set
+			{
+				dateFieldSpecified = value;
+			}
+		}
+
+		[XmlElement(IsNullable = true, Order = 2)]
+		public int? Id
+		{
+			get
+			{
+				return idField;
+			}
+			set
+			{
+				idField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool IdSpecified
+		{
+			get
+			{
+				return idFieldSpecified;
+			}
+			set
+			{
+				idFieldSpecified = value;
+			}
+		}
+	}
+
+	[GeneratedCode("NetCFSvcUtil", "3.5.0.0")]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[Serializable]
+	[XmlType(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+	public class RawBreed
+	{
+		private int? idField;
+
+		private bool idFieldSpecified;
+
+		private string nameField;
+
+		public RawBreed()
+		{
+		}
+
+		[XmlElement(IsNullable = true, Order = 0)]
+		public int? Id
+		{
+			get
+			{
+				return idField;
+			}
+			set
+			{
+				idField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool IdSpecified
+		{
+			get
+			{
+				return idFieldSpecified;
+			}
+			set
+			{
+				idFieldSpecified = value;
+			}
+		}
+
+		[XmlElement(IsNullable = true, Order = 1)]
+		public string Name
+		{
+			get
+			{
+				return nameField;
+			}
+			set
+			{
+				nameField = value;
+			}
+		}
+	}
+
+	[GeneratedCode("NetCFSvcUtil", "3.5.0.0")]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[Serializable]
+	[XmlType(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+	public class RawAttributeCategory
+	{
+		private int? idField;
+
+		private bool idFieldSpecified;
+
+		private string nameField;
+
+		public RawAttributeCategory()
+		{
+		}
+
+		[XmlElement(IsNullable = true, Order = 0)]
+		public int? Id
+		{
+			get
+			{
+				return idField;
+			}
+			set
+			{
+				idField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool IdSpecified
+		{
+			get
+			{
+				return idFieldSpecified;
+			}
+			set
+			{
+				idFieldSpecified = value;
+			}
+		}
+
+		[XmlElement(IsNullable = true, Order = 1)]
+		public string Name
+		{
+			get
+			{
+				return nameField;
+			}
+			set
+			{
+				nameField = value;
+			}
+		}
+	}
+
+	[GeneratedCode("NetCFSvcUtil", "3.5.0.0")]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[Serializable]
+	[XmlType(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+	public class RawEvaluator
+	{
+		private int? idField;
+
+		private bool idFieldSpecified;
+
+		private string nameField;
+
+		public RawEvaluator()
+		{
+		}
+
+		[XmlElement(IsNullable = true, Order = 0)]
+		public int? Id
+		{
+			get
+			{
+				return idField;
+			}
+			set
+			{
+				idField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool IdSpecified
+		{
+			get
+			{
+				return idFieldSpecified;
+			}
+			set
+			{
+				idFieldSpecified = value;
+			}
+		}
+
+		[XmlElement(IsNullable = true, Order = 1)]
+		public string Name
+		{
+			get
+			{
+				return nameField;
+			}
+			set
+			{
+				nameField = value;
+			}
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "InsertEvaluation", Namespace = "http://tempuri.org/")]
+	public class InsertEvaluationRequest
+	{
+		[XmlElement(IsNullable = true, Namespace = "http://tempuri.org/", Order = 0)]
+		public RawEvaluation evaluation;
+
+		[XmlArray(IsNullable = true, Namespace = "http://tempuri.org/", Order = 1)]
+		[XmlArrayItem(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+		public RawEvaluationAttribute[] evaluationAttributes;
+
+		public InsertEvaluationRequest()
+		{
+		}
+
+		public InsertEvaluationRequest(RawEvaluation evaluation, RawEvaluationAttribute[] evaluationAttributes)
+		{
+			this.evaluation = evaluation;
+			this.evaluationAttributes = evaluationAttributes;
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllHerds", Namespace = "http://tempuri.org/")]
+	public class GetAllHerdsRequest
+	{
+		public GetAllHerdsRequest()
+		{
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllHerdsResponse", Namespace = "http://tempuri.org/")]
+	public class GetAllHerdsResponse
+	{
+		[XmlArray(IsNullable = true, Namespace = "http://tempuri.org/", Order = 0)]
+		[XmlArrayItem(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+		public RawHerd[] GetAllHerdsResult;
+
+		public GetAllHerdsResponse()
+		{
+		}
+
+		public GetAllHerdsResponse(RawHerd[] GetAllHerdsResult)
+		{
+			this.GetAllHerdsResult = GetAllHerdsResult;
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllAttributes", Namespace = "http://tempuri.org/")]
+	public class GetAllAttributesRequest
+	{
+		public GetAllAttributesRequest()
+		{
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllAttributesResponse", Namespace = "http://tempuri.org/")]
+	public class GetAllAttributesResponse
+	{
+		[XmlArray(IsNullable = true, Namespace = "http://tempuri.org/", Order = 0)]
+		[XmlArrayItem(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+		public RawAttribute[] GetAllAttributesResult;
+
+		public GetAllAttributesResponse()
+		{
+		}
+
+		public GetAllAttributesResponse(RawAttribute[] GetAllAttributesResult)
+		{
+			this.GetAllAttributesResult = GetAllAttributesResult;
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllAttributeCategories", Namespace = "http://tempuri.org/")]
+	public class GetAllAttributeCategoriesRequest
+	{
+		public GetAllAttributeCategoriesRequest()
+		{
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllAttributeCategoriesResponse", Namespace = "http://tempuri.org/")]
+	public class GetAllAttributeCategoriesResponse
+	{
+		[XmlArray(IsNullable = true, Namespace = "http://tempuri.org/", Order = 0)]
+		[XmlArrayItem(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+		public RawAttributeCategory[] GetAllAttributeCategoriesResult;
+
+		public GetAllAttributeCategoriesResponse()
+		{
+		}
+
+		public GetAllAttributeCategoriesResponse(RawAttributeCategory[] GetAllAttributeCategoriesResult)
+		{
+			this.GetAllAttributeCategoriesResult = GetAllAttributeCategoriesResult;
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllBreeds", Namespace = "http://tempuri.org/")]
+	public class GetAllBreedsRequest
+	{
+		public GetAllBreedsRequest()
+		{
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllBreedsResponse", Namespace = "http://tempuri.org/")]
+	public class GetAllBreedsResponse
+	{
+		[XmlArray(IsNullable = true, Namespace = "http://tempuri.org/", Order = 0)]
+		[XmlArrayItem(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+		public RawBreed[] GetAllBreedsResult;
+
+		public GetAllBreedsResponse()
+		{
+		}
+
+		public GetAllBreedsResponse(RawBreed[] GetAllBreedsResult)
+		{
+			this.GetAllBreedsResult = GetAllBreedsResult;
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllEvaluators", Namespace = "http://tempuri.org/")]
+	public class GetAllEvaluatorsRequest
+	{
+		public GetAllEvaluatorsRequest()
+		{
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAllEvaluatorsResponse", Namespace = "http://tempuri.org/")]
+	public class GetAllEvaluatorsResponse
+	{
+		[XmlArray(IsNullable = true, Namespace = "http://tempuri.org/", Order = 0)]
+		[XmlArrayItem(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+		public RawEvaluator[] GetAllEvaluatorsResult;
+
+		public GetAllEvaluatorsResponse()
+		{
+		}
+
+		public GetAllEvaluatorsResponse(RawEvaluator[] GetAllEvaluatorsResult)
+		{
+			this.GetAllEvaluatorsResult = GetAllEvaluatorsResult;
+		}
+	}
+
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	[DebuggerStepThrough]
+	[XmlRoot(ElementName = "GetAnimalsFromHerdResponse", Namespace = "http://tempuri.org/")]
+	public class GetAnimalsFromHerdResponse
+	{
+		[XmlArray(IsNullable = true, Namespace = "http://tempuri.org/", Order = 0)]
+		[XmlArrayItem(Namespace = "http://schemas.datacontract.org/2004/07/AmethystService.RawModel")]
+		public RawAnimal[] GetAnimalsFromHerdResult;
+
+		public GetAnimalsFromHerdResponse()
+		{
+		}
+
+		public GetAnimalsFromHerdResponse(RawAnimal[] GetAnimalsFromHerdResult)
+		{
+			this.GetAnimalsFromHerdResult = GetAnimalsFromHerdResult;
+		}
+	}
 }
