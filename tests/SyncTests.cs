@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.Xml.Serialization;
 using Amethyst.Controllers;
 using Amethyst.Exceptions;
 using Amethyst.Model;
@@ -77,6 +78,19 @@ namespace Amethyst.Tests
             Assert.Throws<ConnectionCSException>(() => SynchronizationController.GetInstance().Synchronize());
 
             Assert.Single(EvaluationController.GetInstance().GetAllUnsyncedEvaluations());
+        }
+
+        [Fact]
+        public void RawAnimalAndRawAttributeSerializeTheIdsTheirConstructorsSet()
+        {
+            StringWriter animal = new StringWriter();
+            new XmlSerializer(typeof(RawAnimal)).Serialize(animal, new RawAnimal(5, "PL-1", DateTime.Today, new Breed { Id = 3 }, new Herd { Id = 2 }, true));
+            StringWriter attribute = new StringWriter();
+            new XmlSerializer(typeof(RawAttribute)).Serialize(attribute, new RawAttribute(7, "Racice", new AttributeCategory { Id = 4 }));
+
+            Assert.Contains(">3</BreedId>", animal.ToString());
+            Assert.Contains(">2</HerdId>", animal.ToString());
+            Assert.Contains(">4</CategoryId>", attribute.ToString());
         }
     }
 }

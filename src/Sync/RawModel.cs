@@ -43,6 +43,7 @@ namespace Amethyst.Sync
 			Name = name;
 			CategoryId = category.Id;
 			IdSpecified = true;
+			CategoryIdSpecified = true;
 		}
 		
 
@@ -209,6 +210,8 @@ namespace Amethyst.Sync
 			HerdId = herd.Id;
 			IdSpecified = true;
 			BirthDateSpecified = true;
+			BreedIdSpecified = true;
+			HerdIdSpecified = true;
 		}
 
 		[XmlElement(IsNullable = true, Order = 0)]
