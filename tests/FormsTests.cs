@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Amethyst.Controllers;
 using Amethyst.GUI;
 using Amethyst.Model;
+using Amethyst.Util;
 using Xunit;
 using Attribute = Amethyst.Model.Attribute;
 
@@ -115,6 +117,44 @@ namespace Amethyst.Tests
             Evaluation evaluation = Assert.Single(EvaluationController.GetInstance().GetEvaluationForAnimal(animal));
             Assert.False(evaluation.Sent);
             Assert.Equal(new[] { 4, 9 }, evaluation.Scores.Values);
+        }
+
+        [Fact]
+        public void EvaluationCardSummaryFormStaysOpenWithItsScoresWhenSavingFails()
+        {
+            Animal animal = TestData.Animal(11);
+            string file = DataBase.FileName;
+            List<string> shown = new List<string>();
+            using (EvaluationCardSummaryForm form = new EvaluationCardSummaryForm(animal, TestData.Scores(4, 9)))
+            using (Timer dismiss = new Timer())
+            {
+                form.Show();
+                Button save = TestData.Find<Button>(TestData.Find<Panel>(form));
+                save.Enabled = true;
+                // Closes the error message once it is shown.
+                dismiss.Interval = 100;
+                dismiss.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    {
+                        shown.Add(open.Text);
+                        open.Close();
+                    }
+                };
+                dismiss.Start();
+                DataBase.FileName = Path.GetTempPath();
+
+                save.PerformClick();
+
+                Assert.Equal(new[] { "Błąd" }, shown);
+                Assert.False(form.IsDisposed);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                DataBase.FileName = file;
+                save.PerformClick();
+                Assert.True(form.IsDisposed);
+            }
+            Assert.Equal(new[] { 4, 9 }, Assert.Single(EvaluationController.GetInstance().GetEvaluationForAnimal(animal)).Scores.Values);
         }
 
         [Fact]

@@ -145,7 +145,6 @@ namespace Amethyst.GUI
                 this.saveButton = new Button();
                 // Each rebuild makes a new, disabled button, and only the timer enables it.
                 this.saveButton.Enabled = false;
-                this.saveButton.DialogResult = DialogResult.OK;
                 this.saveButton.Click += new EventHandler(this.saveButton_Click);
                 // The value returned by GenerateCard is multiplied by the row height, so it counts
                 // rows, and the button sits two rows below it. With 6 and a 40 px row, Top =
@@ -178,7 +177,7 @@ namespace Amethyst.GUI
 
         /// <summary>
         /// Stores the scores currently held, including any accepted corrections. The form closes
-        /// whether or not storing succeeded, and errors reach the user only as a message box.
+        /// with OK only when storing succeeded; otherwise the error is shown and the card stays open.
         /// </summary>
         private void saveButton_Click(object sender, EventArgs e)
         {
@@ -186,6 +185,8 @@ namespace Amethyst.GUI
             {
                 Cursor.Current = Cursors.WaitCursor;
                 EvaluationController.GetInstance().AddEvaluation(animal, scores);
+                this.DialogResult = DialogResult.OK;
+                this.Close();
             }
             catch (DataBaseException err)
             {
@@ -202,7 +203,6 @@ namespace Amethyst.GUI
             finally
             {
                 Cursor.Current = Cursors.Default;
-                this.Close();
             }
         }
 
