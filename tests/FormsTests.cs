@@ -158,6 +158,22 @@ namespace Amethyst.Tests
         }
 
         [Fact]
+        public void EvaluationCardSummaryFormClosedBeforeItsTimerTicksLeavesSavingLocked()
+        {
+            EvaluationCardSummaryForm form = new EvaluationCardSummaryForm(TestData.Animal(11), TestData.Scores(4, 9));
+            form.Show();
+            Button save = TestData.Find<Button>(TestData.Find<Panel>(form));
+            form.Close();
+
+            DateTime until = DateTime.Now.AddSeconds(4);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+            Assert.False(save.Enabled);
+        }
+
+        [Fact]
         public void EvaluationSummaryFormReturnsItsSpinnersValues()
         {
             Dictionary<Attribute, int> scores = TestData.Scores(1, 1);

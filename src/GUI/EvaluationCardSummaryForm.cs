@@ -234,12 +234,18 @@ namespace Amethyst.GUI
         }
 
         /// <summary>
-        /// The timer is never stopped, so each tick enables whichever button the last rebuild
-        /// created.
+        /// The timer runs until the card closes, so each tick enables whichever button the last
+        /// rebuild created.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
             this.saveButton.Enabled = true;
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            this.timer1.Enabled = false;
+            base.OnClosed(e);
         }
     }
 }
