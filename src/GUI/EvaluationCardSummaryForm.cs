@@ -216,6 +216,7 @@ namespace Amethyst.GUI
             {
                 scores = dialog.GetScores();
             }
+            dialog.Dispose();
             // Rebuilds even after a cancel, which also replaces the save button with a new
             // disabled one.
             RebuildSummary();
