@@ -177,7 +177,8 @@ namespace Amethyst.GUI
 
         /// <summary>
         /// Stores the scores currently held, including any accepted corrections. The form closes
-        /// with OK only when storing succeeded; otherwise the error is shown and the card stays open.
+        /// with OK only when storing succeeded; otherwise the error is shown and the card stays
+        /// open.
         /// </summary>
         private void saveButton_Click(object sender, EventArgs e)
         {
