@@ -39,7 +39,7 @@ namespace Amethyst.GUI {
                 foreach (Evaluation detail in details) {
                     // The list must hold only Evaluation objects, because the preview click casts
                     // SelectedItem back to Evaluation. The ListBox shows each item's ToString().
-                    this.evaluationList.Items.Add((Evaluation)detail);
+                    this.evaluationList.Items.Add(detail);
                 }
             }
             catch (DataBaseException ex) {
