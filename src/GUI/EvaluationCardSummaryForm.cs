@@ -159,17 +159,17 @@ namespace Amethyst.GUI
 
                 summaryPanel.Invalidate();
             }
-            catch (DataBaseException eee)
+            catch (DataBaseException err)
             {
-                MessageBox.Show("Błąd pobierania danych. Szczegóły: " + eee.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("Błąd pobierania danych. Szczegóły: " + err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
-            catch (ConnectionCSException eee)
+            catch (ConnectionCSException err)
             {
-                MessageBox.Show("Błąd połączenia. Szczegóły: " + eee.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("Błąd połączenia. Szczegóły: " + err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
-            catch (Exception eee)
+            catch (Exception err)
             {
-                MessageBox.Show("Nieznany błąd. Szczegóły: " + eee.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("Nieznany błąd. Szczegóły: " + err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
 
