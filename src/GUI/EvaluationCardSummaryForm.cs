@@ -60,7 +60,7 @@ namespace Amethyst.GUI
             // modifyEvaluationMenuItem
             // 
             this.modifyEvaluationMenuItem.Text = "Popraw";
-            this.modifyEvaluationMenuItem.Click += new EventHandler(menuItem1_Click);
+            this.modifyEvaluationMenuItem.Click += new EventHandler(modifyEvaluationMenuItem_Click);
             // 
             // menuItem2
             // 
@@ -207,7 +207,7 @@ namespace Amethyst.GUI
             }
         }
 
-        private void menuItem1_Click(object sender, EventArgs e)
+        private void modifyEvaluationMenuItem_Click(object sender, EventArgs e)
         {
             // The dialog gets the current scores and builds a new dictionary on accept, so a
             // cancelled correction leaves them unchanged.

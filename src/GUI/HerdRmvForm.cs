@@ -93,7 +93,7 @@ namespace Amethyst.GUI
             this.MinimizeBox = false;
             this.Name = "HerdRmvForm";
             this.Text = "Usuń stado";
-            this.Load += new System.EventHandler(this.HerdRmvListForm_Load);
+            this.Load += new System.EventHandler(this.HerdRmvForm_Load);
             this.ResumeLayout(false);
 
         }
@@ -108,7 +108,7 @@ namespace Amethyst.GUI
         /// Fills the list with every stored herd. It also runs again after each removal to refresh
         /// the list.
         /// </summary>
-        private void HerdRmvListForm_Load(object sender, EventArgs e)
+        private void HerdRmvForm_Load(object sender, EventArgs e)
         {
             // Stays null when loading fails, so the list below ends up empty.
             List<Herd> herds = null;
@@ -155,7 +155,7 @@ namespace Amethyst.GUI
                     HerdController.GetInstance().RemoveHerd(herd);
                     // The reload catches its own errors, so a failure there shows its own warning,
                     // not one from this handler.
-                    this.HerdRmvListForm_Load(sender, e);
+                    this.HerdRmvForm_Load(sender, e);
                 }
             }
             catch (DataBaseException dbEx)
