@@ -18,7 +18,7 @@ namespace Amethyst.GUI
         private MenuItem menuItem1;
         private MenuItem menuItem2;
 
-		private System.Windows.Forms.Label animalNumberLabel;
+		private System.Windows.Forms.Label titleLabel;
 
 		/// <summary>
 		/// Wyczyść wszystkie używane zasoby.
@@ -44,7 +44,7 @@ namespace Amethyst.GUI
             this.menuItem1 = new System.Windows.Forms.MenuItem();
             this.menuItem2 = new System.Windows.Forms.MenuItem();
             this.SyncEvaluationsListBox = new System.Windows.Forms.ListBox();
-            this.animalNumberLabel = new System.Windows.Forms.Label();
+            this.titleLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // mainMenu1
@@ -73,14 +73,14 @@ namespace Amethyst.GUI
             this.SyncEvaluationsListBox.Size = new System.Drawing.Size(234, 344);
             this.SyncEvaluationsListBox.TabIndex = 0;
             // 
-            // animalNumberLabel
+            // titleLabel
             // 
-            this.animalNumberLabel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
-            this.animalNumberLabel.Location = new System.Drawing.Point(3, 0);
-            this.animalNumberLabel.Name = "animalNumberLabel";
-            this.animalNumberLabel.Size = new System.Drawing.Size(234, 21);
-            this.animalNumberLabel.Text = "Wysłane oceny";
-            this.animalNumberLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.titleLabel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
+            this.titleLabel.Location = new System.Drawing.Point(3, 0);
+            this.titleLabel.Name = "titleLabel";
+            this.titleLabel.Size = new System.Drawing.Size(234, 21);
+            this.titleLabel.Text = "Wysłane oceny";
+            this.titleLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // EvaluationRmvForm
             // 
@@ -88,7 +88,7 @@ namespace Amethyst.GUI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 400);
-            this.Controls.Add(this.animalNumberLabel);
+            this.Controls.Add(this.titleLabel);
             this.Controls.Add(this.SyncEvaluationsListBox);
             this.Menu = this.mainMenu1;
             this.MinimizeBox = false;
